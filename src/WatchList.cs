@@ -27,16 +27,16 @@ namespace ZalleDor
                 if (ApplicationPath.FileExists(currentAppDataFolder))
                 {
                     // ok so we have a userSettings file lets try and load it into our variable list structures
-                    string[] iln = FileFunctions.ReadAsciiFile(currentAppDataFolder, true);
-                    foreach (string il in iln)
+                    string[] lines = FileFunctions.ReadAsciiFile(currentAppDataFolder, true);
+                    foreach (string line in lines)
                     {
-                        VariablesWatchListRecords s = new VariablesWatchListRecords();
+                        VariablesWatchListRecords record = new VariablesWatchListRecords();
                         // Each line needs at least two comma fields; a line with one field throws,
                         // is caught below, and stops loading part way, keeping the earlier lines.
-                        List<string> l = StringFunctions.ParseCommaDelimitedData(il);
-                        s.Call = l[0];
-                        s.Description = l[1];
-                        WatchListRecords.WatchlistRecords.Add(s);
+                        List<string> fields = StringFunctions.ParseCommaDelimitedData(line);
+                        record.Call = fields[0];
+                        record.Description = fields[1];
+                        WatchListRecords.WatchlistRecords.Add(record);
                     }
                 }
             }
